@@ -1,0 +1,7 @@
+namespace MVPClassLib.General
+{
+    public interface IMasterPage
+    {
+        void SetHeader(string strHeaderText);
+    }
+}

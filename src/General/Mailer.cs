@@ -1,0 +1,52 @@
+using System.Net.Mail;
+using System.Web;
+using System.Web.UI.HtmlControls;
+using System.IO;
+using System.Web.UI.WebControls;
+
+namespace MVPClassLib.General
+{
+    public class Mailer
+    {
+        public static void SendMail(string strMailFrom, string toMail, string strSubject, string strHtml)
+        {
+            SendMail(strMailFrom, toMail, strSubject, strHtml, "");
+        }
+        public static void SendMail(string strMailFrom, string toMail, string strSubject, string strHtml, string strCC)
+        {
+             MailMessage _mailMsg = new MailMessage();
+            SmtpClient smtp = new SmtpClient();
+
+            string to=toMail;
+            _mailMsg.To.Add(new MailAddress(to));
+
+            _mailMsg.From = new MailAddress(strMailFrom);
+            if (!string.IsNullOrEmpty(strCC))
+            {
+                _mailMsg.CC.Add(new MailAddress(strCC));
+            }
+
+
+            _mailMsg.Subject = strSubject;
+            Literal litBody = new Literal();
+            litBody.Text = strHtml;
+            _mailMsg.Body = litBody.Text;
+
+            _mailMsg.IsBodyHtml = true;
+            smtp.DeliveryMethod = SmtpDeliveryMethod.PickupDirectoryFromIis;
+            smtp.Send(_mailMsg);
+        }
+        public static string SendPageAsMail(string strQueryString)
+        {
+            HttpContext context = HttpContext.Current;
+            string htmlText = null;
+            using (StringWriter sw = new StringWriter())
+            {
+                context.Server.Execute(context.Request.ApplicationPath + "/" + strQueryString, sw);
+                return htmlText = sw.ToString();
+
+            }
+            
+        }
+    }
+}

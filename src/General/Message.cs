@@ -1,0 +1,13 @@
+namespace MVPClassLib.General
+{
+    public class Message
+    {
+        public int messageID;
+        public string message;
+        public int NewId;
+        public Message()
+        {
+
+        }
+    }
+}
