@@ -191,7 +191,7 @@ namespace MVPClassLib.General
         }
         public static string GetBaseURL()
         {
-            string url = "http" + "://" + HttpContext.Current.Request.Url.Host;
+            string url = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Host;
             if (!HttpContext.Current.Request.Url.IsDefaultPort)
             {
                 url = url + ":" + HttpContext.Current.Request.Url.Port;
