@@ -14,27 +14,29 @@ namespace MVPClassLib.General
         }
         public static void SendMail(string strMailFrom, string toMail, string strSubject, string strHtml, string strCC)
         {
-             MailMessage _mailMsg = new MailMessage();
-            SmtpClient smtp = new SmtpClient();
-
-            string to=toMail;
-            _mailMsg.To.Add(new MailAddress(to));
-
-            _mailMsg.From = new MailAddress(strMailFrom);
-            if (!string.IsNullOrEmpty(strCC))
+            using (MailMessage _mailMsg = new MailMessage())
+            using (SmtpClient smtp = new SmtpClient())
             {
-                _mailMsg.CC.Add(new MailAddress(strCC));
+
+                string to=toMail;
+                _mailMsg.To.Add(new MailAddress(to));
+
+                _mailMsg.From = new MailAddress(strMailFrom);
+                if (!string.IsNullOrEmpty(strCC))
+                {
+                    _mailMsg.CC.Add(new MailAddress(strCC));
+                }
+
+
+                _mailMsg.Subject = strSubject;
+                Literal litBody = new Literal();
+                litBody.Text = strHtml;
+                _mailMsg.Body = litBody.Text;
+
+                _mailMsg.IsBodyHtml = true;
+                smtp.DeliveryMethod = SmtpDeliveryMethod.PickupDirectoryFromIis;
+                smtp.Send(_mailMsg);
             }
-
-
-            _mailMsg.Subject = strSubject;
-            Literal litBody = new Literal();
-            litBody.Text = strHtml;
-            _mailMsg.Body = litBody.Text;
-
-            _mailMsg.IsBodyHtml = true;
-            smtp.DeliveryMethod = SmtpDeliveryMethod.PickupDirectoryFromIis;
-            smtp.Send(_mailMsg);
         }
         public static string SendPageAsMail(string strQueryString)
         {
