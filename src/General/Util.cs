@@ -41,7 +41,7 @@ namespace MVPClassLib.General
             }
             catch
             {
-                return (decimal)0;
+                return 0;
             }
         }
         public static DateTime String2Date(string val)
@@ -106,8 +106,8 @@ namespace MVPClassLib.General
         {
             string st = DateTime.Now.GetHashCode().ToString();
             int len = st.Length;
-            string fourCharString = st.Substring(len - 2, 2);
-            string finalstr = fourCharString.Insert(1, val.ToString());
+            string lastTwoChars = st.Substring(len - 2, 2);
+            string finalstr = lastTwoChars.Insert(1, val.ToString());
 
             finalstr = EncryptString(finalstr);
             finalstr = EncryptString(finalstr);
@@ -123,12 +123,12 @@ namespace MVPClassLib.General
         /// <returns>mode  as an integer</returns>
         public static int DecryptMode(string val)
         {
-            string config = val;
-            config = DecryptToString(config);
-            config = DecryptToString(config);
+            string decoded = val;
+            decoded = DecryptToString(decoded);
+            decoded = DecryptToString(decoded);
 
-            string moveValue = config.Substring(1, config.Length - 2);
-            return Convert.ToInt32(moveValue);
+            string mode = decoded.Substring(1, decoded.Length - 2);
+            return Convert.ToInt32(mode);
 
         }
         public static string EncryptString(string val)
@@ -170,24 +170,24 @@ namespace MVPClassLib.General
         {
             try
             {
-                decimal intReturn;
+                decimal decReturn;
                 byte[] decbuff = Convert.FromBase64String(str);
                 string strtemp = System.Text.Encoding.Unicode.GetString(decbuff);
-                intReturn = String2Decimal(strtemp);
-                return intReturn;
+                decReturn = String2Decimal(strtemp);
+                return decReturn;
             }
             catch
             {
-                return (decimal)0;
+                return 0;
             }
         }
         public static bool DecryptToBool(string str)
         {
-            bool intReturn;
+            bool boolReturn;
             byte[] decbuff = Convert.FromBase64String(str);
             string strtemp = System.Text.Encoding.Unicode.GetString(decbuff);
-            intReturn = String2Bool(strtemp);
-            return intReturn;
+            boolReturn = String2Bool(strtemp);
+            return boolReturn;
         }
         public static string GetBaseURL()
         {
