@@ -18,8 +18,7 @@ namespace MVPClassLib.General
             using (SmtpClient smtp = new SmtpClient())
             {
 
-                string to=toMail;
-                _mailMsg.To.Add(new MailAddress(to));
+                _mailMsg.To.Add(new MailAddress(toMail));
 
                 _mailMsg.From = new MailAddress(strMailFrom);
                 if (!string.IsNullOrEmpty(strCC))
@@ -41,11 +40,10 @@ namespace MVPClassLib.General
         public static string SendPageAsMail(string strQueryString)
         {
             HttpContext context = HttpContext.Current;
-            string htmlText = null;
             using (StringWriter sw = new StringWriter())
             {
                 context.Server.Execute(context.Request.ApplicationPath + "/" + strQueryString, sw);
-                return htmlText = sw.ToString();
+                return sw.ToString();
 
             }
             
